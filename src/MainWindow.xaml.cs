@@ -28,7 +28,7 @@ namespace DataCreator
 
             if (!File.Exists(FileName))
             {
-                dt = CreateNewDataFile();
+                dt = CreateNewData();
                 // Only a new file gets this default host; a loaded file keeps its own value.
                 dt.S3HostLink = "storage.example:9000";
             }
@@ -66,7 +66,7 @@ namespace DataCreator
             SecretKey.Text           = dt.S3HostSecretKey;
         }
 
-        private ModificationReposVersion CreateNewDataFile()
+        private ModificationReposVersion CreateNewData()
         {
             return new ModificationReposVersion();
         }
