@@ -53,7 +53,7 @@ namespace DataCreator
 
             Name.Text                = dt.Name;
             DependencyName.Text      = dt.DependenceName;
-            UIIImageLink.Text        = dt.UIImageSourceLink;
+            UIImageLink.Text         = dt.UIImageSourceLink;
             Version.Text             = dt.Version;
             SimpleDownloadLink.Text  = dt.SimpleDownloadLink;
             ChangeLogNewsLink.Text   = dt.NewsLink;
@@ -78,7 +78,7 @@ namespace DataCreator
             // Items were added as ModificationType values, so SelectedItem unboxes directly; a
             // type must be selected.
             dt.ModificationType    = (ModificationType)ComboBox.SelectedItem;
-            dt.UIImageSourceLink   = UIIImageLink.Text        ;
+            dt.UIImageSourceLink   = UIImageLink.Text         ;
             dt.Version             = Version.Text             ;
             dt.SimpleDownloadLink  = SimpleDownloadLink.Text  ;
             dt.NewsLink            = ChangeLogNewsLink.Text   ;
@@ -110,13 +110,13 @@ namespace DataCreator
         {
             if((ModificationType)ComboBox.SelectedItem == ModificationType.Mod)
             {
-                UIIImageLink.IsEnabled = true;
+                UIImageLink.IsEnabled  = true;
                 DiscordLink.IsEnabled  = true;
                 ModdbLink.IsEnabled    = true;
             }
             else
             {
-                UIIImageLink.IsEnabled = false;
+                UIImageLink.IsEnabled  = false;
                 DiscordLink.IsEnabled  = false;
                 ModdbLink.IsEnabled    = false;
             }
